@@ -1,6 +1,5 @@
 using TalraVex;
 using TalraVex.Classes;
-using WifiATTester;
 
 namespace TalraVex
 {

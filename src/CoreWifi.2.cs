@@ -2,7 +2,6 @@ using TalraVex.Classes;
 using System.Collections;
 using System.IO.Ports;
 using System.Reflection.Emit;
-using WifiATTester;
 
 namespace TalraVex
 {

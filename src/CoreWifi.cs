@@ -12,24 +12,6 @@ using System.Threading.Tasks;
 
 namespace TalraVex
 {
-    delegate void OnDataReceivedEventHandler(String data);
-    delegate void OnDataSentEventHandler(String data);
-    delegate void OnATCMDEnevtHandler(Int32 value);
-    delegate void OnPortEventHandler(Boolean value);
-    delegate void OnRFModeChangedEventHandler(RF_MODE mode);
-    delegate void OnNetworkModeChangedHandler(NETWORK_MODE mode);
-    delegate void OnScanCompletedEventHandler(ArrayList scanResult);
-    delegate void OnConnectEventHandler(Boolean connected);
-    delegate void OnIPConfigUpdatedEventHandler();
-    delegate void OnMQTTClientEnabledHandler(Boolean enabled);
-    delegate void OnMQTTClientMessageHandler(String topic, String message);
-    delegate void OnMQTTClientWakeupHandler(Boolean woke_up);
-    delegate void OnDPMEnabledEventHandler(Boolean enabled);
-    delegate void OnTXTestEnabledtHandler(Boolean enabled);
-    delegate void OnRXTestEnabledtHandler(Boolean enabled);
-    delegate void OnRXTestReporttHandler(int[] report);
-    delegate void OnTXTestPacketSizetHandler(int enabled);
-
     class CoreWifi
     {
         public OnDataReceivedEventHandler DataReceivedEventHandler;
@@ -51,7 +33,7 @@ namespace TalraVex
         public OnTXTestPacketSizetHandler TXTestPacketSizetHandler;
 
         private SerialPort serial = new SerialPort();
-        private RF_MODE _rf_mode = RF_MODE.NONE;
+        private RF_MODE _rf_mode = RF_MODE.CERTIFICATION_MODE;
         private NETWORK_MODE _network_mode = NETWORK_MODE.NONE;
         private NetConfig _ip_config = new NetConfig();
         private int timeoutDefault = 5 * 1000;
@@ -1077,12 +1059,12 @@ namespace TalraVex
 
         /// <summary>
         /// idx selects from COUNTRY_CODE and must be below its length. Allowed only while Rf_mode
-        /// is NONE. Sets boot mode 0 and restarts before setting the station mode, then the country
+        /// is CERTIFICATION_MODE. Sets boot mode 0 and restarts before setting the station mode, then the country
         /// code, whose reply is ignored.
         /// </summary>
         internal async Task<Boolean> SetNetMode(int idx)
         {
-            if (this.Rf_mode != RF_MODE.NONE || idx >= COUNTRY_CODE.Length) return false;
+            if (this.Rf_mode != RF_MODE.CERTIFICATION_MODE || idx >= COUNTRY_CODE.Length) return false;
             if(await BOOT_MODE(0))
             {
                 await RESTART();
@@ -1104,7 +1086,7 @@ namespace TalraVex
         /// </summary>
         internal async Task<Boolean> SetTestMode()
         {
-            if (this.Rf_mode != RF_MODE.NONE)  return false;
+            if (this.Rf_mode != RF_MODE.CERTIFICATION_MODE)  return false;
             if (await BOOT_MODE(1))
             {
                 await RESTART();
@@ -1470,7 +1452,7 @@ namespace TalraVex
         /// </summary>
         internal async Task<bool> SetRXChannel(int idx)
         {
-            if (Rf_mode != RF_MODE.NONE) return false;
+            if (Rf_mode != RF_MODE.CERTIFICATION_MODE) return false;
             string resp = await ExecuteCommandAsync(ATCMD.RFCHANNEL(RF_CHANNEL[idx]));
             if (resp != string.Empty)
                 return true;
@@ -1479,7 +1461,7 @@ namespace TalraVex
 
         internal async Task<bool> ResetPER()
         {
-            if (Rf_mode != RF_MODE.NONE) return false;
+            if (Rf_mode != RF_MODE.CERTIFICATION_MODE) return false;
             string resp = await ExecuteCommandAsync("AT+RFPERRESET\r");
             if (resp != string.Empty)
                 return true;
@@ -1489,7 +1471,7 @@ namespace TalraVex
         internal async Task<String> ReadRFPER()
         {
             string resp = string.Empty;
-            if (Rf_mode != RF_MODE.NONE) return resp;
+            if (Rf_mode != RF_MODE.CERTIFICATION_MODE) return resp;
             resp = await ExecuteCommandAsync("AT+RFPER\r");
             return resp;
         }
@@ -1513,7 +1495,7 @@ namespace TalraVex
         /// </summary>
         internal async Task<bool> StartRXTest(int ch_idx, int duration)
         {
-            if (Rf_mode != RF_MODE.NONE) return false;
+            if (Rf_mode != RF_MODE.CERTIFICATION_MODE) return false;
             if (!await SetRXChannel(ch_idx)) return false;
             if (!await ResetPER()) return false;
             _total_time = duration;
@@ -1588,7 +1570,7 @@ namespace TalraVex
 
         internal Boolean StopRXTest()
         {
-            if (Rf_mode != RF_MODE.NONE) return false;
+            if (Rf_mode != RF_MODE.CERTIFICATION_MODE) return false;
             if (_rx_test_timer != null)
             {
                 _rx_test_timer.Dispose();
@@ -1655,7 +1637,7 @@ namespace TalraVex
             string[] datarate = { "b1", "b2", "b5_5", "b11", "g6", "g9", "g12", "g18", "g24", "g36", "g48", "g54",
                 "n6_5", "n13", "n19_5", "n26", "n39", "n52", "n58_5", "n65" };
 
-            if (Rf_mode != RF_MODE.NONE) return false;
+            if (Rf_mode != RF_MODE.CERTIFICATION_MODE) return false;
             if (EnabledTXTest) return false;
 
             switch(TXTestMode)
@@ -1695,7 +1677,7 @@ namespace TalraVex
         internal async Task<bool> StopTXTest()
         {
             String resp = string.Empty;
-            if (Rf_mode != RF_MODE.NONE || EnabledTXTest == false) return false;
+            if (Rf_mode != RF_MODE.CERTIFICATION_MODE || EnabledTXTest == false) return false;
             switch (TXTestMode)
             {
                 case TX_TEST_MODE.PACKETIZED:

@@ -1,6 +1,5 @@
 using System;
 using System.Reflection.Emit;
-using WifiATTester;
 
 namespace TalraVex
 {
