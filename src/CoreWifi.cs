@@ -61,7 +61,7 @@ namespace TalraVex
 
         private int _txTestDataRate;
         private int _txTestPacketSize;
-        private Boolean AllowHiddenSSID;
+        private Boolean AllowHiddenSSID = true;
 
         public String[] COUNTRY_CODE = new String[] { "CH", "JP", "KR", "TW", "US", "EU" };
         public int[] RF_CHANNEL = new int[] { 2412, 2417, 2422, 2427, 2432, 2437, 2442, 2447, 2452, 2457, 2462, 2467, 2472, 2482 };
