@@ -35,6 +35,8 @@ sealed partial class Module
     // station
     AccessPoint joined;
     string[] profile;
+    /// <summary>Counts joins and leaves, so a join still pending after a leave is dropped.</summary>
+    int joinGeneration;
     int dhcpClient = 1;
     bool sntp;
     DateTime clockStart = DateTime.UtcNow;
@@ -124,7 +126,7 @@ sealed partial class Module
 
     void Restart()
     {
-        joined = null;
+        Leave();
         rfTestMode = bootMode == 1;
         clockStart = DateTime.UtcNow;
         txRunning = null;
@@ -134,13 +136,20 @@ sealed partial class Module
         RestartSockets();
         if (rfTestMode) return;
         if (wfMode == 0 && profile != null)
-            Later(1000, () => Join(profile));
+            JoinLater(profile);
         if (wfMode == 1 && softAp != null)
             attached.AddRange(SoftApStations);
     }
 
+    void JoinLater(string[] args)
+    {
+        int generation = joinGeneration;
+        Later(1000, () => { if (generation == joinGeneration) Join(args); });
+    }
+
     void Leave()
     {
+        joinGeneration++;
         joined = null;
         LeaveSockets();
     }
@@ -171,7 +180,7 @@ sealed partial class Module
                 if (args.Length < 2) { Error(); return true; }
                 Leave();
                 Ok();
-                Later(1000, () => Join(args));
+                JoinLater(args);
                 return true;
             case "AT+WFSTAT":
                 var stat = new StringBuilder("\r\n+WFSTAT:\r\nmode=" + (wfMode == 0 ? "STA" : "AP"));

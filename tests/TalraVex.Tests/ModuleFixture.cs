@@ -15,11 +15,12 @@ namespace TalraVex.Tests
     public sealed class ModuleFixture : IDisposable
     {
         private readonly Process process;
+        private CoreWifi last;
         public string Link { get; } = Path.Combine(Path.GetTempPath(), "talravex-" + Guid.NewGuid().ToString("N").Substring(0, 8));
 
         public ModuleFixture()
         {
-            // A form would otherwise install a context that only a message loop runs, and the
+            // A control would otherwise install a context that only a message loop runs, and the
             // tests' awaits would wait on it for ever.
             System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             string dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -30,18 +31,26 @@ namespace TalraVex.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
-            process.OutputDataReceived += (s, e) => { };
+            process.OutputDataReceived += (s, e) => { lock (Link) File.AppendAllText(Link + ".log", e.Data + "\n"); };
             process.BeginOutputReadLine();
             for (int i = 0; i < 100 && !File.Exists(Link); i++) Thread.Sleep(100);
         }
 
-        /// <summary>A CoreWifi wired as TalraVex_Form and ConsoleForm wire it, with the port open.</summary>
+        /// <summary>
+        /// A CoreWifi wired as TalraVex_Form and ConsoleForm wire it, with the port open. The
+        /// console's text box is left out: without a shown window it can't take text from the
+        /// serial threads.
+        /// </summary>
         internal CoreWifi Open(RF_MODE mode = RF_MODE.NETWORK_MODE)
         {
-            var core = new CoreWifi();
+            // One reader on the line at a time: a test that failed half-way leaves its port open.
+            last?.CloseSerial();
+            var core = last = new CoreWifi();
             core.ATCMDEventHandler += result => { };
             core.NetworkModeChanged += m => { };
-            new ConsoleForm().setCoreWifi(core);
+            core.ScanCompletedEvent += list => { };
+            core.DataSentEventHandler += data => { };
+            core.DataReceivedEventHandler += data => { };
             core.PortName = Link;
             core.BaudRate = 115200;
             Assert.True(core.OpenSerial());
@@ -49,11 +58,22 @@ namespace TalraVex.Tests
             return core;
         }
 
-        /// <summary>A station joined to the stand-in's WPA2 access point.</summary>
-        internal async Task<CoreWifi> OpenJoined()
+        /// <summary>
+        /// In station mode. SetNetworkMode sends its last command without waiting, so like a user
+        /// the test lets its reply pass before the next command.
+        /// </summary>
+        internal async Task<CoreWifi> OpenStation()
         {
             var core = Open();
             Assert.True(await core.SetNetworkMode(NETWORK_MODE.STATION_MODE));
+            await Task.Delay(300);
+            return core;
+        }
+
+        /// <summary>A station joined to the stand-in's WPA2 access point.</summary>
+        internal async Task<CoreWifi> OpenJoined()
+        {
+            var core = await OpenStation();
             Assert.True(await core.Scan());
             Assert.True(await core.Connect(core.GetScanResult(1), null, "wpa2secret"));
             return core;
@@ -61,6 +81,7 @@ namespace TalraVex.Tests
 
         public void Dispose()
         {
+            last?.CloseSerial();
             try { process.Kill(); process.WaitForExit(2000); } catch (InvalidOperationException) { }
             File.Delete(Link);
         }
