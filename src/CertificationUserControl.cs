@@ -183,7 +183,7 @@ namespace TalraVex
         private void RXTestReporttHandler(int[] report)
         {
             // Report layout: 0 valid, 1 FCS error, 2 PHY error, 3 overflow, 4 error, 5 total, 6
-            // elapsed seconds, 7 total seconds. Shorter reports are dropped before marshalling, so
+            // remaining seconds, 7 total seconds. Shorter reports are dropped before marshalling, so
             // the indexing below cannot go out of range.
             const int lengthOfReport = 8;
 
@@ -214,9 +214,9 @@ namespace TalraVex
                     return;
                 }
 
-                // Example: a total of 60 s with 15 s elapsed shows 45 remaining. The bar moves one
-                // step per report, and its Maximum was set to the test time at start.
-                int remainTime = report[7] - report[6];
+                // The bar moves one step per report, and its Maximum was set to the test time at
+                // start.
+                int remainTime = report[6];
                 this.pb_rx_test.PerformStep();
                 this.tb_time_remain.Text = remainTime.ToString();
                 this.tb_time_total.Text = report[7].ToString();
