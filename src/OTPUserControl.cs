@@ -95,6 +95,8 @@ namespace TalraVex
           cb.Checked = false;
         }
       }
+      gb_power_cal.Enabled = cb.Checked && _coreWiFi.IsOpen;
+      gb_temp_cal.Enabled = cb.Checked && _coreWiFi.IsOpen;
       gb_offset_cal.Enabled = cb.Checked && _coreWiFi.IsOpen;
       gb_mac_address_setup.Enabled = cb.Checked && _coreWiFi.IsOpen;
       gb_otp_op.Enabled = cb.Checked && _coreWiFi.IsOpen;
@@ -294,6 +296,7 @@ namespace TalraVex
 
         tb_pow_1st.Text = val;
 
+        val = string.Empty;
         _value = (int.Parse(items[5].value, System.Globalization.NumberStyles.HexNumber) >> 4);
         if (_value != 0)
         {
@@ -466,7 +469,7 @@ namespace TalraVex
       else if (flt > 0.0f)
       {
         val = ((int)((flt + 0.61) / cal) + 64);
-        val2 = (int)((cal * val - flt) / cal2);
+        val2 = (int)((cal * (val - 64) - flt) / cal2);
         val_str = val.ToString("X2");
         val2_str = val2.ToString("X2");
       }
@@ -620,7 +623,7 @@ namespace TalraVex
         val = (int)((flt + 0.61) / cal);
         val2 = (int)((cal * val - flt) / cal2);
         val2 <<= 4;
-        val_str = val.ToString("X2");
+        val_str = (val + 64).ToString("X2");
         val2_str = val2.ToString("X2");
       }
       else
@@ -715,7 +718,7 @@ namespace TalraVex
 
       if (val < 0)
       {
-        val += 64;
+        val = 64 - val;
       }
 
       String val_str = val.ToString("X2");

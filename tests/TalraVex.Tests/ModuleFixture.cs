@@ -41,7 +41,7 @@ namespace TalraVex.Tests
         /// console's text box is left out: without a shown window it can't take text from the
         /// serial threads.
         /// </summary>
-        internal CoreWifi Open(RF_MODE mode = RF_MODE.NETWORK_MODE)
+        internal CoreWifi Open(RF_MODE mode = RF_MODE.NETWORK_MODE, Action<CoreWifi> wirePanel = null)
         {
             // One reader on the line at a time: a test that failed half-way leaves its port open.
             last?.CloseSerial();
@@ -51,6 +51,7 @@ namespace TalraVex.Tests
             core.ScanCompletedEvent += list => { };
             core.DataSentEventHandler += data => { };
             core.DataReceivedEventHandler += data => { };
+            wirePanel?.Invoke(core);
             core.PortName = Link;
             core.BaudRate = 115200;
             Assert.True(core.OpenSerial());
