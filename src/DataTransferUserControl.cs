@@ -1122,6 +1122,10 @@ namespace TalraVex
         {
             ComboBox cb = (ComboBox)sender;
 
+            // Mono also raises this when the selected entry is removed, leaving none selected.
+            if (cb.SelectedItem == null)
+                return;
+
             string[] ip_port = cb.SelectedItem.ToString().Split(':');
 
             if (ip_port.Length > 1) {

@@ -455,6 +455,8 @@ namespace TalraVex.UserControls
                     string[] tmp = match.Value.Split(',');
                     if (tmp.Length > 2)
                     {
+                        // The server closed the connection, so the client session is over.
+                        this.TCPCEnabled = false;
                         do_process_event(DataSocketType.TCP_CLIENT,
                             DataSocketEvent.Disconnected, tmp);
                         return true;

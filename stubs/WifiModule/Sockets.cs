@@ -90,7 +90,8 @@ sealed partial class Module
     {
         lock (gate)
         {
-            if (!dpm || awake) { Unsolicited(text); return; }
+            // While woken lines wait, later ones queue behind them.
+            if (!waking && (!dpm || awake)) { Unsolicited(text); return; }
             wakeLines.Add(text);
             if (waking) return;
             waking = true;
@@ -138,7 +139,7 @@ sealed partial class Module
     bool Connect(string ip, int port)
     {
         CloseSession(1);
-        var c = new TcpClient();
+        var c = new TcpClient(AddressFamily.InterNetwork);
         try
         {
             if (!c.ConnectAsync(IPAddress.Parse(ip), port).Wait(5000)) { c.Dispose(); return false; }
