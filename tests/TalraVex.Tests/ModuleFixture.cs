@@ -31,7 +31,7 @@ namespace TalraVex.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
-            process.OutputDataReceived += (s, e) => { lock (Link) File.AppendAllText(Link + ".log", e.Data + "\n"); };
+            process.OutputDataReceived += (s, e) => { };
             process.BeginOutputReadLine();
             for (int i = 0; i < 100 && !File.Exists(Link); i++) Thread.Sleep(100);
         }
