@@ -42,6 +42,7 @@ sealed class Line
     readonly int master;
     readonly int slave;
     readonly object writeLock = new object();
+    readonly List<PosixSignalRegistration> signals = new List<PosixSignalRegistration>();
 
     public Line(string link)
     {
@@ -59,7 +60,8 @@ sealed class Line
         if (File.Exists(link) || Directory.Exists(link) || new FileInfo(link).LinkTarget != null) File.Delete(link);
         File.CreateSymbolicLink(link, name);
         AppDomain.CurrentDomain.ProcessExit += (s, e) => RemoveLink();
-        Console.CancelKeyPress += (s, e) => { RemoveLink(); };
+        foreach (var signal in new[] { PosixSignal.SIGTERM, PosixSignal.SIGINT })
+            signals.Add(PosixSignalRegistration.Create(signal, context => RemoveLink()));
         Log("ready", name + " linked at " + link);
     }
 
