@@ -57,7 +57,7 @@ sealed class Line
         tcgetattr(slave, termios);
         cfmakeraw(termios);
         tcsetattr(slave, TCSANOW, termios);
-        if (File.Exists(link) || Directory.Exists(link) || new FileInfo(link).LinkTarget != null) File.Delete(link);
+        if (File.Exists(link) || new FileInfo(link).LinkTarget != null) File.Delete(link);
         File.CreateSymbolicLink(link, name);
         AppDomain.CurrentDomain.ProcessExit += (s, e) => RemoveLink();
         foreach (var signal in new[] { PosixSignal.SIGTERM, PosixSignal.SIGINT })
