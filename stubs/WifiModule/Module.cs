@@ -77,18 +77,19 @@ sealed partial class Module
         string name = cmd, arg = null;
         int cut = cmd.IndexOfAny(new[] { '=', ' ' });
         if (cut > 0) { name = cmd[..cut]; arg = cmd[(cut + 1)..]; }
+        name = name.ToUpperInvariant();
         string[] args = arg?.Split(',') ?? Array.Empty<string>();
         lock (gate)
         {
             try
             {
-                if (!Session(name.ToUpperInvariant(), arg, args)
-                    && !Station(name.ToUpperInvariant(), arg, args)
-                    && !SoftAp(name.ToUpperInvariant(), arg, args)
-                    && !RfTest(name.ToUpperInvariant(), arg, args)
-                    && !Otp(name.ToUpperInvariant(), arg, args)
-                    && !Sockets(name.ToUpperInvariant(), arg, args)
-                    && !Mqtt(name.ToUpperInvariant(), arg, args))
+                if (!Session(name, arg, args)
+                    && !Station(name, arg, args)
+                    && !SoftAp(name, arg, args)
+                    && !RfTest(name, arg, args)
+                    && !Otp(name, arg, args)
+                    && !Sockets(name, arg, args)
+                    && !Mqtt(name, arg, args))
                     Error();
             }
             catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)

@@ -39,7 +39,11 @@ sealed partial class Module
             case "AT+TRSAVE":
                 savedSessions = new List<string>();
                 if (server != null) savedSessions.Add("0," + ModuleIp + "," + serverPort);
-                if (client != null) savedSessions.Add("1," + ((IPEndPoint)client.Client.RemoteEndPoint).Address + "," + ((IPEndPoint)client.Client.RemoteEndPoint).Port);
+                if (client != null)
+                {
+                    var remote = (IPEndPoint)client.Client.RemoteEndPoint;
+                    savedSessions.Add("1," + remote.Address + "," + remote.Port);
+                }
                 if (udp != null) savedSessions.Add("2," + ModuleIp + "," + udpPort);
                 Ok();
                 return true;
