@@ -469,7 +469,7 @@ namespace TalraVex
       else if (flt > 0.0f)
       {
         val = ((int)((flt + 0.61) / cal) + 64);
-        val2 = (int)((cal * (val - 64) - flt) / cal2);
+        val2 = (int)((cal * (val - 64) - flt + 0.19) / cal2);
         val_str = val.ToString("X2");
         val2_str = val2.ToString("X2");
       }
@@ -621,7 +621,7 @@ namespace TalraVex
       else if (flt > 0.0f)
       {
         val = (int)((flt + 0.61) / cal);
-        val2 = (int)((cal * val - flt) / cal2);
+        val2 = (int)((cal * val - flt + 0.19) / cal2);
         val2 <<= 4;
         val_str = (val + 64).ToString("X2");
         val2_str = val2.ToString("X2");
@@ -642,7 +642,8 @@ namespace TalraVex
           return;
         }
 
-        // "00" parts are not written.
+        // A "00" coarse part is not written. The fine part always is, since the coarse write
+        // also fills its byte.
         if (val_str != "00")
         {
           val_str = val_str + val_str;
@@ -651,12 +652,9 @@ namespace TalraVex
             _coreWiFi.SendCommand(ATCMD.UOTPWRASC(item.addr, item.length, val_str));
           }
         }
-        if (val2_str != "00")
+        if (_coreWiFi != null)
         {
-          if (_coreWiFi != null)
-          {
-            _coreWiFi.SendCommand(ATCMD.UOTPWRASC(item.addr, item.length, val2_str));
-          }
+          _coreWiFi.SendCommand(ATCMD.UOTPWRASC(item.addr, item.length, val2_str));
         }
       }
     }

@@ -93,7 +93,7 @@ namespace TalraVex.Tests
             Click(panel, "bt_temp_write_Click");
             Field<TextBox>(panel, "tb_temp_2nd").Text = "-5";
             Click(panel, "bt_temp_write_Click");
-            Field<TextBox>(panel, "tb_pow_1st").Text = "1.0";
+            Field<TextBox>(panel, "tb_pow_1st").Text = "1.6";
             Click(panel, "bt_pow_write_Click");
             Field<TextBox>(panel, "tb_freq_1st").Text = "1A";
             Click(panel, "bt_freq_write_Click");
@@ -103,7 +103,7 @@ namespace TalraVex.Tests
 
             Assert.Equal("5", Field<TextBox>(panel, "tb_temp_1st").Text);
             Assert.Equal("-5", Field<TextBox>(panel, "tb_temp_2nd").Text);
-            Assert.Equal("1", Field<TextBox>(panel, "tb_pow_1st").Text);
+            Assert.Equal("1.6", Field<TextBox>(panel, "tb_pow_1st").Text);
             Assert.Equal("", Field<TextBox>(panel, "tb_pow_2nd").Text);
             Assert.True(Field<TextBox>(panel, "tb_pow_2nd").Enabled);
             // The crystal offset is typed in hex and shown in decimal.
@@ -111,10 +111,10 @@ namespace TalraVex.Tests
             Assert.Equal("02:00:00:00:00:0A", Field<TextBox>(panel, "tb_mac_1st").Text);
             Assert.True(Field<TextBox>(panel, "tb_mac_2nd").Enabled);
 
-            Field<TextBox>(panel, "tb_pow_2nd").Text = "-1.0";
+            Field<TextBox>(panel, "tb_pow_2nd").Text = "2.2";
             Click(panel, "bt_pow_write_Click");
             Reread(panel);
-            Assert.Equal("-1", Field<TextBox>(panel, "tb_pow_2nd").Text);
+            Assert.Equal("2.2", Field<TextBox>(panel, "tb_pow_2nd").Text);
             core.CloseSerial();
         }
     }
