@@ -738,7 +738,8 @@ namespace TalraVex
                         // below runs.
                         if ((config != String.Empty) && (config.Contains("COMPLETED")))
                         {
-                            this.tb_wifi_ssid.Text = item.SSID;
+                            // A hidden network keeps the SSID that was typed.
+                            this.tb_wifi_ssid.Text = (item.SSID != String.Empty) ? item.SSID : this.tb_wifi_ssid.Text;
                             this.tb_wifi_security.Text =  item.security;
                             this.tb_wifi_mac.Text = item.MAC;
                             this.tb_wifi_password.Enabled = false;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -22,6 +23,29 @@ namespace TalraVex.Tests
             Assert.Contains("wpa_state=COMPLETED", await core.GetWiFiConfig());
             core.Disconnect();
             Assert.Contains("wpa_state=DISCONNECTED", await core.GetWiFiConfig());
+
+            // Through the panel, a hidden AP keeps the typed SSID, so Disconnect stays usable.
+            var panel = new CertificationUserControl();
+            panel.setCoreWiFi(core);
+            T Field<T>(string name) => (T)typeof(CertificationUserControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+            void Click(string button, string handler) => typeof(CertificationUserControl).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { Field<Button>(button), EventArgs.Empty });
+            var list = Field<ComboBox>("combo_wifi_list");
+            var connect = Field<Button>("bt_wifi_connect");
+            Field<RadioButton>("rb_net_mode").Checked = true;
+            Click("bt_mode_select", "bt_mode_select_Click");
+            Assert.True(Wait.For(() => Field<GroupBox>("gb_wifi_config").Enabled));
+            Click("bt_wifi_search", "bt_wifi_search_Click");
+            Assert.True(Wait.For(() => Field<Button>("bt_wifi_search").Enabled));
+            list.SelectedIndex = list.Items.IndexOf("[Hidden]");
+            Field<TextBox>("tb_wifi_ssid").Text = "TalraHidden";
+            Field<TextBox>("tb_wifi_password").Text = "hiddensecret";
+            Click("bt_wifi_connect", "bt_wifi_connect_Click");
+            Assert.True(Wait.For(() => connect.Text == "Disconnect"));
+            Assert.Equal("TalraHidden", Field<TextBox>("tb_wifi_ssid").Text);
+            Assert.True(connect.Enabled);
+            Click("bt_wifi_connect", "bt_wifi_connect_Click");
+            Assert.Contains("wpa_state=DISCONNECTED", await core.GetWiFiConfig());
+            Assert.True(Field<GroupBox>("gb_mode").Enabled && Field<Button>("bt_wifi_search").Enabled);
             core.CloseSerial();
         }
 
