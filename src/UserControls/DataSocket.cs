@@ -66,8 +66,8 @@ namespace TalraVex.UserControls
 
         /// <summary>
         /// With force, the terminate command is sent without waiting for a reply and the flag is
-        /// cleared anyway. The worker stops only once all three flags are off, so this returns
-        /// false while other sockets remain open.
+        /// cleared anyway. The worker stops only once all three flags are off; while other sockets
+        /// remain open it keeps running for them, and the close still counts as done.
         /// </summary>
         internal async Task<bool> Close(DataSocketType type, bool force = false, bool withThread = true)
         {
@@ -91,7 +91,7 @@ namespace TalraVex.UserControls
                 }
                 if (withThread)
                 {
-                    return this.closeSession();
+                    this.closeSession();
                 }
                 return true;
             }
@@ -115,7 +115,7 @@ namespace TalraVex.UserControls
                 }
                 if (withThread)
                 {
-                    return this.closeSession();
+                    this.closeSession();
                 }
                 return true;
             }
@@ -402,9 +402,7 @@ namespace TalraVex.UserControls
                 Match match = Regex.Match(message, pattern);
                 if (match.Success)
                 {
-                    // A payload that holds commas is split as well, so the handler receives extra
-                    // elements.
-                    string[] tmp = match.Value.Split(',');
+                    string[] tmp = match.Value.Split(new char[] { ',' }, 5);
                     if (tmp.Length > 4)
                     {
                         do_process_event(DataSocketType.TCP_SERVER,
@@ -420,7 +418,7 @@ namespace TalraVex.UserControls
                 Match match = Regex.Match(message, pattern);
                 if (match.Success)
                 {
-                    string[] tmp = match.Value.Split(',');
+                    string[] tmp = match.Value.Split(new char[] { ',' }, 5);
                     if (tmp.Length > 4)
                     {
                         do_process_event(DataSocketType.TCP_CLIENT,
@@ -436,7 +434,7 @@ namespace TalraVex.UserControls
                 Match match = Regex.Match(message, pattern);
                 if (match.Success)
                 {
-                    string[] tmp = match.Value.Split(',');
+                    string[] tmp = match.Value.Split(new char[] { ',' }, 5);
                     if (tmp.Length > 4)
                     {
                         do_process_event(DataSocketType.UDP,
@@ -457,6 +455,7 @@ namespace TalraVex.UserControls
                     {
                         // The server closed the connection, so the client session is over.
                         this.TCPCEnabled = false;
+                        this.closeSession();
                         do_process_event(DataSocketType.TCP_CLIENT,
                             DataSocketEvent.Disconnected, tmp);
                         return true;
@@ -528,9 +527,9 @@ namespace TalraVex.UserControls
                                 break;
                         }
                     }
-                    // This flips the flag rather than setting it. The setter also cancels any
-                    // pending timer.
-                    this.EnabledDPM = !this.EnabledDPM;
+                    // +TRPALL comes only once DPM has started. The setter also cancels any pending
+                    // timer.
+                    this.EnabledDPM = true;
                     return true;
                 }
             }

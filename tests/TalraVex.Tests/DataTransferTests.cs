@@ -21,7 +21,7 @@ namespace TalraVex.Tests
             var socket = new DataSocket(core);
             socket.DataSocketEventHandler += (type, evt, param) =>
             {
-                lock (events) events.Add(type + " " + evt + " " + (param == null ? "" : string.Join(",", param)));
+                lock (events) events.Add(type + " " + evt + " " + (param == null ? "" : string.Join(",", param) + " [" + param.Length + "]"));
             };
             return socket;
         }
@@ -49,16 +49,22 @@ namespace TalraVex.Tests
             {
                 int port = ((IPEndPoint)peer.Client.LocalEndPoint).Port;
                 Assert.True(Seen("TCP_SERVER Connected 0,127.0.0.1," + port));
-                peer.Client.Send(Encoding.ASCII.GetBytes("ping"));
-                Assert.True(Seen("TCP_SERVER DataReceived 0,127.0.0.1," + port + ",4,ping"));
+                // The data keeps its comma: five fields, not six.
+                peer.Client.Send(Encoding.ASCII.GetBytes("temp=21,hum=40"));
+                Assert.True(Seen("TCP_SERVER DataReceived 0,127.0.0.1," + port + ",14,temp=21,hum=40 [5]"));
                 socket.SendData(DataSocketType.TCP_SERVER, "127.0.0.1", port, "pong", 4);
                 Assert.Equal("pong", Receive(peer.Client));
                 Assert.True(Seen("TCP_SERVER DataSent 127.0.0.1," + port + ",pong,4"));
                 peer.Close();
                 Assert.True(Seen("TCP_SERVER Disconnected 0,127.0.0.1," + port));
             }
+            // Another open session is no failure, and the worker keeps running for it.
+            Assert.True(await socket.Open(DataSocketType.UDP, 15007));
             Assert.True(await socket.Close(DataSocketType.TCP_SERVER));
+            Assert.True(socket.IsOpened());
+            Assert.True(await socket.Close(DataSocketType.UDP));
             Assert.False(socket.IsAvailable());
+            Assert.True(Wait.For(() => !socket.IsOpened()));
             core.Disconnect();
             core.CloseSerial();
         }
@@ -80,6 +86,7 @@ namespace TalraVex.Tests
             }
             Assert.True(Seen("TCP_CLIENT Disconnected 1,127.0.0.1,15002"));
             Assert.False(socket.TCPCEnabled);
+            Assert.True(Wait.For(() => !socket.IsOpened()));
             listener.Stop();
             // Nothing listens any more.
             Assert.False(await socket.Open(DataSocketType.TCP_CLIENT, 15002, "127.0.0.1"));
@@ -113,12 +120,14 @@ namespace TalraVex.Tests
             var core = await module.OpenJoined();
             var socket = Socket(core);
             Assert.True(await socket.Open(DataSocketType.TCP_SERVER, 15005));
+            Assert.True(await socket.Open(DataSocketType.UDP, 15008));
             using (var peer = new TcpClient("127.0.0.1", 15005))
             {
                 Assert.True(Seen("TCP_SERVER Connected"));
                 Assert.True(await socket.ToggleDPM());
                 Assert.True(core.EnabledDPM);
-                // The module reports the saved server back, and the socket sleeps.
+                // The module reports the saved server and UDP session back, each on its own line,
+                // and the socket sleeps.
                 Assert.True(Wait.For(() => socket.EnabledDPM && socket.TCPSEnabled));
             }
             using (var peer = new TcpClient("127.0.0.1", 15005))
@@ -145,10 +154,10 @@ namespace TalraVex.Tests
             Assert.False(await socket.Save());
             Assert.True(await socket.Open(DataSocketType.UDP, 15006));
             Assert.True(await socket.Save());
-            // A line split across reads waits for its end; a payload's commas split it further.
-            core.DataReceivedEventHandler("\r\n+TRDUS:2,127.0.0.1,9,7,a");
+            // A line split across reads waits for its end; a payload's commas stay in its data.
+            core.DataReceivedEventHandler("\r\n+TRDUS:2,127.0.0.1,9,5,a");
             core.DataReceivedEventHandler(",b,c\r\n");
-            Assert.True(Seen("UDP DataReceived 2,127.0.0.1,9,7,a,b,c"));
+            Assert.True(Seen("UDP DataReceived 2,127.0.0.1,9,5,a,b,c [5]"));
             Assert.True(await socket.Close(DataSocketType.UDP));
             core.Disconnect();
             // Not joined, nothing is saved.
