@@ -1,7 +1,8 @@
 // Stand-in for the Wi-Fi module that the program drives over a serial line. No module exists on
 // these machines: this console program makes a pseudo-terminal, links its slave side at the path
-// given (default /dev/ttyUSB0) and answers the AT commands there as ../shared/module-replies.md
-// says, which follows the program's own parsers. Sockets, pings and MQTT stay on this machine.
+// given (default /dev/ttyUSB0) and answers the AT commands there in the forms that the program's
+// own parsers read: the session, RF tests, station and soft-AP over the air that the README lists,
+// OTP memory, sockets, DPM, MQTT and certificates. Sockets, pings and MQTT stay on this machine.
 using System.Runtime.InteropServices;
 using System.Text;
 

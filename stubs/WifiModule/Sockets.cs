@@ -193,6 +193,8 @@ sealed partial class Module
                 var from = new IPEndPoint(IPAddress.Any, 0);
                 byte[] data;
                 try { data = u.Receive(ref from); } catch { return; }
+                // Closing the socket can end a pending receive with an empty datagram from no sender.
+                if (from.Port == 0) return;
                 Event(string.Format("+TRDUS:2,{0},{1},{2},{3}", from.Address, from.Port, data.Length, Encoding.UTF8.GetString(data)));
             }
         }) { IsBackground = true }.Start();
