@@ -27,7 +27,7 @@ namespace TalraVex.Tests
             // Through the panel, a hidden AP keeps the typed SSID, so Disconnect stays usable.
             var panel = new CertificationUserControl();
             panel.setCoreWiFi(core);
-            T Field<T>(string name) => (T)typeof(CertificationUserControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+            T Field<T>(string name) => Panel.Field<T>(panel, name);
             void Click(string button, string handler) => typeof(CertificationUserControl).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { Field<Button>(button), EventArgs.Empty });
             var list = Field<ComboBox>("combo_wifi_list");
             var connect = Field<Button>("bt_wifi_connect");
@@ -79,7 +79,7 @@ namespace TalraVex.Tests
             var core = module.Open(RF_MODE.CERTIFICATION_MODE);
             var panel = new CertificationUserControl();
             panel.setCoreWiFi(core);
-            var remain = (TextBox)typeof(CertificationUserControl).GetField("tb_time_remain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+            var remain = Panel.Field<TextBox>(panel, "tb_time_remain");
             var seen = new List<string>();
             core.RXTestReporttHandler += r => seen.Add(remain.Text);
             Assert.True(await core.StartRXTest(0, 3));

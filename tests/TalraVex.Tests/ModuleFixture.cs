@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
@@ -98,6 +99,15 @@ namespace TalraVex.Tests
         {
             for (int waited = 0; !condition() && waited < ms; waited += 50) Thread.Sleep(50);
             return condition();
+        }
+    }
+
+    /// <summary>Reads a panel's private control, as the user would see it.</summary>
+    static class Panel
+    {
+        public static T Field<T>(object panel, string name)
+        {
+            return (T)panel.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
         }
     }
 

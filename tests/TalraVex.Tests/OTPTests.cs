@@ -58,11 +58,6 @@ namespace TalraVex.Tests
         private readonly ModuleFixture module;
         public OTPPanelTests(ModuleFixture module) { this.module = module; }
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         private static void Click(object o, string handler)
         {
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
@@ -72,11 +67,11 @@ namespace TalraVex.Tests
         /// <summary>Ticks OTP Enable again, so the panel reads the module's OTP memory anew.</summary>
         private static void Reread(OTPUserControl panel)
         {
-            var enable = Field<CheckBox>(panel, "cb_otp_enable");
+            var enable = Panel.Field<CheckBox>(panel, "cb_otp_enable");
             enable.Checked = false;
-            Field<TextBox>(panel, "tb_mac_1st").Text = "";
+            Panel.Field<TextBox>(panel, "tb_mac_1st").Text = "";
             enable.Checked = true;
-            Assert.True(Wait.For(() => Field<GroupBox>(panel, "gb_power_cal").Enabled));
+            Assert.True(Wait.For(() => Panel.Field<GroupBox>(panel, "gb_power_cal").Enabled));
         }
 
         [Fact]
@@ -86,35 +81,35 @@ namespace TalraVex.Tests
             var core = module.Open(RF_MODE.NETWORK_MODE, c => panel.setCoreWiFi(c, null));
             Reread(panel);
             foreach (var box in new[] { "tb_temp_1st", "tb_pow_1st", "tb_freq_1st", "tb_mac_1st" })
-                Assert.True(Field<TextBox>(panel, box).Enabled, box);
+                Assert.True(Panel.Field<TextBox>(panel, box).Enabled, box);
 
             // Each first write burns slot 1, each second write slot 2.
-            Field<TextBox>(panel, "tb_temp_1st").Text = "5";
+            Panel.Field<TextBox>(panel, "tb_temp_1st").Text = "5";
             Click(panel, "bt_temp_write_Click");
-            Field<TextBox>(panel, "tb_temp_2nd").Text = "-5";
+            Panel.Field<TextBox>(panel, "tb_temp_2nd").Text = "-5";
             Click(panel, "bt_temp_write_Click");
-            Field<TextBox>(panel, "tb_pow_1st").Text = "1.6";
+            Panel.Field<TextBox>(panel, "tb_pow_1st").Text = "1.6";
             Click(panel, "bt_pow_write_Click");
-            Field<TextBox>(panel, "tb_freq_1st").Text = "1A";
+            Panel.Field<TextBox>(panel, "tb_freq_1st").Text = "1A";
             Click(panel, "bt_freq_write_Click");
-            Field<TextBox>(panel, "tb_mac_1st").Text = "02:00:00:00:00:0A";
+            Panel.Field<TextBox>(panel, "tb_mac_1st").Text = "02:00:00:00:00:0A";
             Click(panel, "bt_mac_write_Click");
             Reread(panel);
 
-            Assert.Equal("5", Field<TextBox>(panel, "tb_temp_1st").Text);
-            Assert.Equal("-5", Field<TextBox>(panel, "tb_temp_2nd").Text);
-            Assert.Equal("1.6", Field<TextBox>(panel, "tb_pow_1st").Text);
-            Assert.Equal("", Field<TextBox>(panel, "tb_pow_2nd").Text);
-            Assert.True(Field<TextBox>(panel, "tb_pow_2nd").Enabled);
+            Assert.Equal("5", Panel.Field<TextBox>(panel, "tb_temp_1st").Text);
+            Assert.Equal("-5", Panel.Field<TextBox>(panel, "tb_temp_2nd").Text);
+            Assert.Equal("1.6", Panel.Field<TextBox>(panel, "tb_pow_1st").Text);
+            Assert.Equal("", Panel.Field<TextBox>(panel, "tb_pow_2nd").Text);
+            Assert.True(Panel.Field<TextBox>(panel, "tb_pow_2nd").Enabled);
             // The crystal offset is typed in hex and shown in decimal.
-            Assert.Equal("26", Field<TextBox>(panel, "tb_freq_1st").Text);
-            Assert.Equal("02:00:00:00:00:0A", Field<TextBox>(panel, "tb_mac_1st").Text);
-            Assert.True(Field<TextBox>(panel, "tb_mac_2nd").Enabled);
+            Assert.Equal("26", Panel.Field<TextBox>(panel, "tb_freq_1st").Text);
+            Assert.Equal("02:00:00:00:00:0A", Panel.Field<TextBox>(panel, "tb_mac_1st").Text);
+            Assert.True(Panel.Field<TextBox>(panel, "tb_mac_2nd").Enabled);
 
-            Field<TextBox>(panel, "tb_pow_2nd").Text = "2.2";
+            Panel.Field<TextBox>(panel, "tb_pow_2nd").Text = "2.2";
             Click(panel, "bt_pow_write_Click");
             Reread(panel);
-            Assert.Equal("2.2", Field<TextBox>(panel, "tb_pow_2nd").Text);
+            Assert.Equal("2.2", Panel.Field<TextBox>(panel, "tb_pow_2nd").Text);
             core.CloseSerial();
         }
     }
