@@ -74,14 +74,31 @@ namespace TalraVex
 
         private void PortEventHandler(bool isOpen)
         {
-            // The mode group is usable only while the port is open and the module reports
-            // certification mode.
-            this.gb_mode.Enabled = (isOpen) && (_coreWiFi.Rf_mode == RF_MODE.CERTIFICATION_MODE);
+            if (this.gb_mode.InvokeRequired)
+            {
+                TestEnabledCallback d = new TestEnabledCallback(PortEventHandler);
+                Invoke(d, new object[] { isOpen });
+            }
+            else
+            {
+                // The mode group is usable only while the port is open and the module reports
+                // certification mode.
+                this.gb_mode.Enabled = (isOpen) && (_coreWiFi.Rf_mode == RF_MODE.CERTIFICATION_MODE);
+            }
         }
 
+        private delegate void RFModeChangedCallback(RF_MODE mode);
         private void RFModeChagnedEventHandler(RF_MODE mode)
         {
-            this.gb_mode.Enabled = (_coreWiFi.IsOpen) && (mode == RF_MODE.CERTIFICATION_MODE);
+            if (this.gb_mode.InvokeRequired)
+            {
+                RFModeChangedCallback d = new RFModeChangedCallback(RFModeChagnedEventHandler);
+                Invoke(d, new object[] { mode });
+            }
+            else
+            {
+                this.gb_mode.Enabled = (_coreWiFi.IsOpen) && (mode == RF_MODE.CERTIFICATION_MODE);
+            }
         }
 
         private delegate void TXTestEnabledCallback(bool enabled);
@@ -278,6 +295,7 @@ namespace TalraVex
             bt.Enabled = false;
             this.rb_net_mode.Enabled = false;
             this.rb_test_mode.Enabled = false;
+            bool rx = this.gb_rx_setting.Enabled, tx = this.gb_tx_setting.Enabled, wifi = this.gb_wifi_config.Enabled;
 
             if (this.rb_net_mode.Checked)
             {
@@ -295,6 +313,9 @@ namespace TalraVex
                     this.rb_net_mode.Enabled = true;
                     this.rb_test_mode.Enabled = true;
                     this.combo_country.Enabled = true;
+                    this.gb_rx_setting.Enabled = rx;
+                    this.gb_tx_setting.Enabled = tx;
+                    this.gb_wifi_config.Enabled = wifi;
 
                     return;
                 }
@@ -316,6 +337,9 @@ namespace TalraVex
                     bt.Enabled = true;
                     this.rb_net_mode.Enabled = true;
                     this.rb_test_mode.Enabled = true;
+                    this.gb_rx_setting.Enabled = rx;
+                    this.gb_tx_setting.Enabled = tx;
+                    this.gb_wifi_config.Enabled = wifi;
                     return;
                 }
                 do_clear_wifi_list();

@@ -176,6 +176,7 @@ namespace TalraVex
                 try
                 {
                     serial.Open();
+                    serial.DataReceived -= new SerialDataReceivedEventHandler(DataReceivedHandler);
                     serial.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandler);
                 }
                 catch
@@ -216,8 +217,9 @@ namespace TalraVex
             String buffer = string.Empty;
             // Setting receiveNow makes DataReceivedHandler signal this reader instead of consuming
             // the data itself. It is reset to null on exit so unsolicited output goes back to
-            // DataReceivedEventHandler.
-            receiveNow = new AutoResetEvent(false);
+            // DataReceivedEventHandler. ExecuteCommand sets it before its write, and that event is
+            // kept.
+            if (receiveNow == null) receiveNow = new AutoResetEvent(false);
             try
             {
                 if (response != null)
@@ -390,6 +392,9 @@ namespace TalraVex
 
             if (!serial.IsOpen) return data;
 
+            // Set before the write, so a reply that comes at once is not taken for unsolicited
+            // output.
+            receiveNow = new AutoResetEvent(false);
             SendCommand(cmd);
             data = ReadResponse(timeOut, response);
             if (data == string.Empty)
@@ -414,9 +419,11 @@ namespace TalraVex
             {
                 if (e.EventType == SerialData.Chars)
                 {
-                    if (receiveNow != null)
+                    // Read once: the reader may clear the field at any moment.
+                    AutoResetEvent reader = receiveNow;
+                    if (reader != null)
                     {
-                        receiveNow.Set();
+                        reader.Set();
                     }
                     else
                     {
@@ -1502,14 +1509,14 @@ namespace TalraVex
             _remain_time = duration;
             if (_rx_test_timer == null)
                 _rx_test_timer = new System.Threading.Timer(RXTimerHandler);
-            _rx_test_timer.Change(1000, 1000);
+            _rx_test_timer.Change(1000, Timeout.Infinite);
             EnabledRXTest = true;
             return true;
         }
 
         /// <summary>
-        /// Timer callbacks can overlap if a poll takes longer than a second, because async void is
-        /// not awaited by the timer.
+        /// The timer fires once and is armed again after each poll, so polls never overlap, even
+        /// when one takes longer than a second. A stop during a poll leaves no timer to arm.
         /// </summary>
         private async void RXTimerHandler(Object state)
         {
@@ -1555,7 +1562,7 @@ namespace TalraVex
                     {
                         // Only a reply that can be read advances the countdown; empty replies
                         // leave _remain_time unchanged.
-                        _rx_test_timer.Dispose();
+                        _rx_test_timer?.Dispose();
                         _rx_test_timer = null;
                         EnabledRXTest = false;    
                     }
@@ -1566,6 +1573,7 @@ namespace TalraVex
                 int[] result = { valid, fcs, phy, ovr, 100-err_sum, total, _remain_time, _total_time };
                 if (RXTestReporttHandler != null) RXTestReporttHandler(result);
             }
+            _rx_test_timer?.Change(1000, Timeout.Infinite);
         }
 
         internal Boolean StopRXTest()

@@ -103,7 +103,7 @@ namespace TalraVex
             tb_connect_status.BackColor = isOpen ? System.Drawing.Color.Green : System.Drawing.Color.Red;
 
             bt_connect.Text = isOpen ? "Close" : "Open";
-            bt_connect.Enabled = true;
+            bt_connect.Enabled = combo_comport.Items.Count > 0;
             bt_refresh.Enabled = !isOpen;
 
             if (!isOpen)
@@ -137,8 +137,10 @@ namespace TalraVex
                 if(_coreWiFi.OpenSerial())
                 {
                     // The status is shown as open before the AT handshake, so the port reads
-                    // Connected even if EchoOn fails.
+                    // Connected even if EchoOn fails. The update enables the button, so it is
+                    // disabled again until the handshake ends.
                     update_status(_coreWiFi.IsOpen);
+                    bt.Enabled = false;
                     if (await _coreWiFi.EchoOn())
                     {
                         tb_chipname.Text = _coreWiFi.ChipName();
@@ -248,12 +250,12 @@ namespace TalraVex
             }
 
             combo_comport.Items.Clear();
-            // With no ports the combo stays empty and Open is disabled. Selecting index 0 fires
-            // combo_comport_SelectedIndexChanged, which sets PortName.
+            // With no ports the combo stays empty and Open is disabled. Selecting the open port, or
+            // else index 0, fires combo_comport_SelectedIndexChanged, which sets PortName.
             if (port_list.Length > 0)
             {
                 combo_comport.Items.AddRange(port_list);
-                combo_comport.SelectedIndex = 0;
+                combo_comport.SelectedIndex = _coreWiFi.IsOpen ? Array.IndexOf(port_list, _coreWiFi.PortName) : 0;
             }
 
             bt_connect.Enabled = (port_list.Length > 0);

@@ -50,6 +50,34 @@ namespace TalraVex.Tests
         }
 
         [Fact]
+        public async Task AFailedModeChangeGivesTheTestGroupsBack()
+        {
+            var core = module.Open(RF_MODE.CERTIFICATION_MODE);
+            var panel = new CertificationUserControl();
+            panel.setCoreWiFi(core);
+            core.Rf_mode = RF_MODE.CERTIFICATION_MODE;
+            var select = Panel.Field<Button>(panel, "bt_mode_select");
+            void Select() => typeof(CertificationUserControl).GetMethod("bt_mode_select_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { select, EventArgs.Empty });
+            bool TestGroups() => Panel.Field<GroupBox>(panel, "gb_tx_setting").Enabled && Panel.Field<GroupBox>(panel, "gb_rx_setting").Enabled;
+            Panel.Field<RadioButton>(panel, "rb_test_mode").Checked = true;
+            Select();
+            Assert.True(Wait.For(() => select.Enabled && TestGroups()));
+            // The module stops answering.
+            using (var silent = new SilentPort())
+            {
+                core.CloseSerial();
+                core.PortName = silent.Path;
+                Assert.True(core.OpenSerial());
+                var box = Dialog.Next();
+                Select();
+                Assert.Equal("Error", await box);
+                Assert.True(Wait.For(() => select.Enabled));
+                Assert.True(TestGroups());
+                core.CloseSerial();
+            }
+        }
+
+        [Fact]
         public async Task AnRXTestReportsEachSecondUntilItsTimeIsUp()
         {
             var core = module.Open(RF_MODE.CERTIFICATION_MODE);

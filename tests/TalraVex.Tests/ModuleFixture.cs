@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -108,6 +109,24 @@ namespace TalraVex.Tests
         public static T Field<T>(object panel, string name)
         {
             return (T)panel.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+        }
+    }
+
+    /// <summary>Presses OK on the next message box the program shows.</summary>
+    static class Dialog
+    {
+        /// <summary>The box's caption, or null when none came.</summary>
+        public static Task<string> Next(int ms = 15000)
+        {
+            return Task.Run(() =>
+            {
+                System.Windows.Forms.Form box = null;
+                Wait.For(() => (box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, ms);
+                if (box == null) return null;
+                string caption = box.Text;
+                box.Invoke(new Action(box.Close));
+                return caption;
+            });
         }
     }
 

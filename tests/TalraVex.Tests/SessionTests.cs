@@ -1,5 +1,8 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace TalraVex.Tests
@@ -21,6 +24,23 @@ namespace TalraVex.Tests
             Assert.True(await core.BOOT_MODE(1));
             core.CloseSerial();
             Assert.False(core.IsOpen);
+        }
+
+        [Fact]
+        public void OpenHoldsItsButtonUntilTheHandshakeEnds()
+        {
+            var form = new TalraVex_Form();
+            var core = Panel.Field<CoreWifi>(form, "_coreWiFi");
+            var ports = Panel.Field<ComboBox>(form, "combo_comport");
+            ports.SelectedIndex = ports.Items.Add(module.Link);
+            var open = Panel.Field<Button>(form, "bt_connect");
+            typeof(TalraVex_Form).GetMethod("bt_connect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { open, EventArgs.Empty });
+            Assert.True(core.IsOpen);
+            Assert.False(open.Enabled);
+            // The console window takes the handshake's lines on this thread.
+            Assert.True(Wait.For(() => { Application.DoEvents(); return open.Enabled; }));
+            Assert.Equal("STANDIN1", Panel.Field<TextBox>(form, "tb_chipname").Text);
+            core.CloseSerial();
         }
 
         [Fact]
