@@ -95,6 +95,8 @@ namespace TalraVex
 
                 _socket.DataSocketEnabledEventHandler -= DataSocketEnabledEventHandler;
                 _socket.DataSocketEventHandler -= DataSocketEventHandler;
+                _socket.DataSocketDPMEnabledEventHandler -= DataSocketDPMEnabledEventHandler;
+                _socket.DataSocketDPMFailedEventHandler -= DataSocketDPMFailedEventHandler;
 
                 _socket = null;
             }
@@ -250,8 +252,9 @@ namespace TalraVex
             }
             else
             {
-                // Send needs text, an available socket and at least one destination entry.
-                bt_dest_send.Enabled = (tb_data.TextLength > 0) && _socket.IsAvailable() && ( combo_dest.Items.Count > 0 );
+                // Send needs text, an available socket and, in server mode, at least one
+                // destination entry.
+                bt_dest_send.Enabled = (tb_data.TextLength > 0) && _socket.IsAvailable() && ( combo_dest.Items.Count > 0 || !rb_tcps.Checked );
                 
                 tb_data.Enabled = true;
                 
@@ -308,10 +311,11 @@ namespace TalraVex
                 // DPM can only be toggled while this session is up and communication is possible.
                 bt_dpm.Enabled = enabled && isAvailableCom();
 
-                // Any session change ends a running repeat cycle in the UI. The button goes back
-                // to "Send" and the checkbox is unlocked.
+                // Any session change ends a running repeat cycle. The button goes back to "Send"
+                // and the checkbox is unlocked.
                 bt_dest_send.Text = "Send";
                 cb_recursive.Enabled = true;
+                _repeat = false;
             }
         }
 
@@ -365,6 +369,7 @@ namespace TalraVex
 
                 bt_dest_send.Text = "Send";
                 cb_recursive.Enabled = true;
+                _repeat = false;
             }
         }
 
@@ -402,6 +407,7 @@ namespace TalraVex
 
                 bt_dest_send.Text = "Send";
                 cb_recursive.Enabled = true;
+                _repeat = false;
             }
         }
 

@@ -34,6 +34,7 @@ namespace TalraVex
                 _coreWiFi.ConnectEventHandler -= ConnectEventHandler;
                 _coreWiFi.MQTTClientEnabledHandler -= MQTTClientEnabledHandler;
                 _coreWiFi.MQTTClientMessageHandler -= MQTTClientMessageHandler;
+                _coreWiFi.MQTTClientWakeupHandler -= MQTTClientWakeupHandler;
                 _coreWiFi.DPMEnabledEventHandler -= DPMEnalbedEventHandler;
             }
 
@@ -56,21 +57,46 @@ namespace TalraVex
             _coreWiFi.DPMEnabledEventHandler += DPMEnalbedEventHandler;
         }
 
+        private delegate void RFModeChangedCallback(RF_MODE mode);
         private void RFModeChagnedEventHandler(RF_MODE mode)
         {
-            // The panel is usable only while the port is open, the module is in network mode and
-            // the module is connected.
-            panel.Enabled = _coreWiFi.IsOpen && (mode == RF_MODE.NETWORK_MODE) && _coreWiFi.Connected;
+            if (panel.InvokeRequired)
+            {
+                RFModeChangedCallback d = new RFModeChangedCallback(RFModeChagnedEventHandler);
+                this.Invoke(d, new object[] { mode });
+            }
+            else
+            {
+                // The panel is usable only while the port is open, the module is in network mode
+                // and the module is connected.
+                panel.Enabled = _coreWiFi.IsOpen && (mode == RF_MODE.NETWORK_MODE) && _coreWiFi.Connected;
+            }
         }
 
         private void PortEventHandler(bool isOpen)
         {
-            panel.Enabled = isOpen && (_coreWiFi.Rf_mode == RF_MODE.NETWORK_MODE) && _coreWiFi.Connected;
+            if (panel.InvokeRequired)
+            {
+                UpdateConnectStatusCallback d = new UpdateConnectStatusCallback(PortEventHandler);
+                this.Invoke(d, new object[] { isOpen });
+            }
+            else
+            {
+                panel.Enabled = isOpen && (_coreWiFi.Rf_mode == RF_MODE.NETWORK_MODE) && _coreWiFi.Connected;
+            }
         }
 
         private void ConnectEventHandler(bool connected)
         {
-            panel.Enabled = (_coreWiFi.IsOpen && (_coreWiFi.Rf_mode == RF_MODE.NETWORK_MODE)) & connected;
+            if (panel.InvokeRequired)
+            {
+                UpdateConnectStatusCallback d = new UpdateConnectStatusCallback(ConnectEventHandler);
+                this.Invoke(d, new object[] { connected });
+            }
+            else
+            {
+                panel.Enabled = (_coreWiFi.IsOpen && (_coreWiFi.Rf_mode == RF_MODE.NETWORK_MODE)) & connected;
+            }
         }
 
         private void MQTTClientEnabledHandler(bool enabled)
@@ -563,9 +589,10 @@ namespace TalraVex
             string pwd = tb_mqtt_password.Text;
 
             // Login must be given as both ID and password or as neither. Neither means the module
-            // connects without credentials.
+            // connects without credentials. A subscribe topic must be listed, since the first one
+            // goes into the enable call.
             if ((id == string.Empty && pwd != string.Empty) ||
-                (id != string.Empty && pwd == string.Empty))
+                (id != string.Empty && pwd == string.Empty) || lb_sub_topic.Items.Count == 0)
             {
                 MessageBox.Show("Please check the connection informations!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 bt.Enabled = true;
@@ -591,13 +618,20 @@ namespace TalraVex
                     string m_qos = combo_qos.SelectedItem.ToString();
                     string m_tls = combo_tls.SelectedItem.ToString();
 
+                    bool enabled;
                     if (id == string.Empty)
                     {
-                        await _coreWiFi.MQTTEnableClientWithOption(m_ip, m_port, m_sub_topic, m_pub_topic, m_qos, m_tls, null, null);
+                        enabled = await _coreWiFi.MQTTEnableClientWithOption(m_ip, m_port, m_sub_topic, m_pub_topic, m_qos, m_tls, null, null);
                     }
                     else
                     {
-                        await _coreWiFi.MQTTEnableClientWithOption(m_ip, m_port, m_sub_topic, m_pub_topic, m_qos, m_tls, id, pwd);
+                        enabled = await _coreWiFi.MQTTEnableClientWithOption(m_ip, m_port, m_sub_topic, m_pub_topic, m_qos, m_tls, id, pwd);
+                    }
+                    if (!enabled)
+                    {
+                        MessageBox.Show("Failed to enable MQTT client!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        bt.Enabled = true;
+                        return;
                     }
 
                     Append("DPM Init...\r\n");

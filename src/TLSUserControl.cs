@@ -48,7 +48,7 @@ namespace TalraVex
         {
             using (OpenFileDialog fd = new OpenFileDialog())
             {
-                fd.InitialDirectory = (tb_filepath.Text == string.Empty ? "c:\\" : tb_filepath.Text);
+                fd.InitialDirectory = (tb_filepath.Text == string.Empty ? "c:\\" : Path.GetDirectoryName(tb_filepath.Text));
                 fd.Filter = "hello (*.xls)|*.xls|All files (*.*)|*.*";
                 fd.FilterIndex = 2;
                 fd.RestoreDirectory = true;

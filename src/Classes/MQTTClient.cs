@@ -41,8 +41,9 @@ namespace TalraVex.Classes
         internal async Task<bool> Open()
         {
             // Only one worker may run; a second Open while it is alive returns false without
-            // sending anything.
-            if(thread != null && thread.IsAlive == true) { return false; }
+            // sending anything. The worker clears the field when it ends; its thread is no guide,
+            // since it exits at the worker's first await while the loop goes on.
+            if(thread != null) { return false; }
 
             // The worker and data subscription start before the command is sent, so a "+NWMQCL:"
             // report arriving with the reply is not missed.
@@ -207,7 +208,7 @@ namespace TalraVex.Classes
                 var r = Regex.Match(message, pattern);
                 if (r.Success == true)
                 {
-                    // +INIT:EXT,D78122D3
+                    // +INIT:WAKEUP,EXT
                     var wakeup_reason = r.Value.Split(new char[] { ',' });
                     if(wakeup_reason.Length > 1)
                     {

@@ -664,10 +664,10 @@ namespace TalraVex.UserControls
                         string response = await _coreWiFi.ExecuteCommandAsync(ATCMD.TRTRM((int)DataSocketType.TCP_CLIENT));
                         if (response != string.Empty && response.Contains("\nOK"))
                         {
-                            _TCPCEnabled = false;
+                            this.TCPCEnabled = false;
                         }else
                         {
-                            return success;
+                            return false;
                         }
                     }
                 }

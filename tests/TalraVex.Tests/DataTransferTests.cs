@@ -1,9 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using TalraVex.UserControls;
 using Xunit;
 
@@ -65,6 +68,32 @@ namespace TalraVex.Tests
             Assert.True(await socket.Close(DataSocketType.UDP));
             Assert.False(socket.IsAvailable());
             Assert.True(Wait.For(() => !socket.IsOpened()));
+            core.Disconnect();
+            core.CloseSerial();
+        }
+
+        [Fact]
+        public async Task ClosingTheServerEndsARepeatedSend()
+        {
+            var core = await module.OpenJoined();
+            var panel = new DataTransferUserControl();
+            panel.setCoreWiFi(core);
+            T Field<T>(string name) => Panel.Field<T>(panel, name);
+            var socket = Field<DataSocket>("_socket");
+            Assert.True(await socket.Open(DataSocketType.TCP_SERVER, 15009));
+            using (var peer = new TcpClient("127.0.0.1", 15009))
+            {
+                Assert.True(Wait.For(() => Field<MaskedTextBox>("mtb_dest_port").Text != ""));
+                Field<TextBox>("tb_data").Text = "ping";
+                Field<CheckBox>("cb_recursive").Checked = true;
+                var send = Field<Button>("bt_dest_send");
+                typeof(DataTransferUserControl).GetMethod("bt_dest_send_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { send, EventArgs.Empty });
+                Assert.Equal("Stop", send.Text);
+                Assert.StartsWith("pingping", Receive(peer.Client) + Receive(peer.Client));
+                Assert.True(await socket.Close(DataSocketType.TCP_SERVER));
+                Assert.Equal("Send", send.Text);
+                Assert.False(Field<bool>("_repeat"));
+            }
             core.Disconnect();
             core.CloseSerial();
         }

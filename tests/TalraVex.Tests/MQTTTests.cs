@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace TalraVex.Tests
@@ -98,9 +101,37 @@ namespace TalraVex.Tests
             broker.Publish("talra/dpm", "wake, up");
             Assert.True(Wait.For(() => woke));
             Assert.True(Received("talra/dpm wake, up"));
+            // The woken session's worker goes on, so a second connect is refused.
+            Assert.False(await core.MQTTEnableClient(true));
             Assert.True(await core.SetSleepEXT());
             Assert.True(await core.EnableDPM(0));
             Assert.False(core.EnabledDPM);
+            Assert.True(await core.MQTTEnableClient(false));
+            core.Disconnect();
+            core.CloseSerial();
+        }
+
+        [Fact]
+        public async Task APanelLetsGoOfTheModuleAndRefusesDPMWithNoTopic()
+        {
+            var core = await Connected("talra/panel");
+            var gone = new MQTTUserControl();
+            gone.setCoreWiFi(core);
+            Assert.NotEqual(IntPtr.Zero, gone.Handle);
+            gone.Dispose();
+            Assert.Null(core.MQTTClientWakeupHandler);
+
+            var panel = new MQTTUserControl();
+            panel.setCoreWiFi(core);
+            core.Rf_mode = RF_MODE.NETWORK_MODE;
+            var dpm = Panel.Field<Button>(panel, "bt_dpm");
+            // The panel lists no subscribe topic.
+            var box = Dialog.Next();
+            typeof(MQTTUserControl).GetMethod("bt_dpm_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { dpm, EventArgs.Empty });
+            Assert.Equal("Error", await box);
+            Assert.True(dpm.Enabled);
+            // The client was not reset.
+            Assert.True(await core.MQTTPublishMessage("still set up"));
             Assert.True(await core.MQTTEnableClient(false));
             core.Disconnect();
             core.CloseSerial();
