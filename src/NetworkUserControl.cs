@@ -374,12 +374,14 @@ namespace TalraVex
                 // disable with no range. The last argument, 1800, is the same in both calls.
                 if (!await _coreWiFi.EnableDHCPS(1, dhcpStartIP.ToString(), dhcpEndIP.ToString(), 1800))
                 {
+                    MessageBox.Show("DHCP Setting failed!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
             {
                 if (!await _coreWiFi.EnableDHCPS(0, null, null, 1800))
                 {
+                    MessageBox.Show("DHCP Setting failed!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -393,6 +395,7 @@ namespace TalraVex
                 // The AP's own address is passed both as its IP and as its gateway.
                 if (!await _coreWiFi.SetIPAddress(1, apIP.ToString(), apNM.ToString(), apIP.ToString()))
                 {
+                    MessageBox.Show("IP Setting failed!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
@@ -452,9 +455,8 @@ namespace TalraVex
             int channel = combo_channel.SelectedIndex;
             string[] country_code = { "CH", "JP", "KR", "TW", "US", "EU" };
             // country_code must stay in the same order as the combo_country items; an index past
-            // the end of the array sends an empty country. No selection (-1) also reads as out of
-            // range here, because the length test alone is not enough.
-            string country = (combo_country.SelectedIndex < country_code.Length) ? country_code[combo_country.SelectedIndex] : string.Empty;
+            // the end of the array, or no selection (-1), sends an empty country.
+            string country = (combo_country.SelectedIndex >= 0 && combo_country.SelectedIndex < country_code.Length) ? country_code[combo_country.SelectedIndex] : string.Empty;
 
             // The last combo_security item is the unsecured choice, so the password, auth and enc
             // values are replaced by null, 0 and 0.
@@ -765,12 +767,13 @@ namespace TalraVex
         private void tb_ssid_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            bt_wifi_connect.Enabled = (tb.TextLength > 0 && tb_password.TextLength > 0);
+            // An open network needs no password, as in update_ap_info.
+            bt_wifi_connect.Enabled = (tb.TextLength > 0 && (tb_password.TextLength > 0 || !tb_password.Enabled));
         }
 
         private void lb_connected_sta_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bt_sta_disconnect.Enabled = true;
+            bt_sta_disconnect.Enabled = (lb_connected_sta.SelectedIndex >= 0);
         }
     }
 }

@@ -333,10 +333,11 @@ namespace TalraVex
 
         tb_pow_2nd.Text = val;
 
-        // otp_en_pow is 0 or 1 here only when the second power slot is already written.
+        // otp_en_pow is 0 or 1 here only when the second power slot is already written, and then
+        // writing stays disabled.
         if (otp_en_pow < 2)
         {
-          bt_pow_write.Enabled = true;
+          bt_pow_write.Enabled = false;
         }
       }
     }

@@ -1,6 +1,9 @@
+using System;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace TalraVex.Tests
@@ -115,6 +118,39 @@ namespace TalraVex.Tests
             Assert.DoesNotContain("02:5a:00:00:00:11", await core.GetConnectedST());
             Assert.True(await core.Disassociation("02:5a:00:00:00:12"));
             Assert.Equal(string.Empty, await core.GetConnectedST());
+            await core.FactoryReset();
+            core.CloseSerial();
+        }
+
+        [Fact]
+        public async Task TheAPPanelTakesATypedCountryAndDisconnectsOnlyASelectedStation()
+        {
+            var core = module.Open();
+            var panel = new NetworkUserControl();
+            panel.setCoreWiFi(core);
+            Assert.True(await core.SetNetworkMode(NETWORK_MODE.AP_MODE));
+            T Field<T>(string name) => Panel.Field<T>(panel, name);
+            void Click(string button, string handler) => typeof(NetworkUserControl).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { Field<Button>(button), EventArgs.Empty });
+            string sent = "";
+            core.DataSentEventHandler += data => { lock (this) sent += data; };
+            Field<TextBox>("tb_ap_ssid").Text = "TalraSoftAP";
+            Field<TextBox>("tb_ap_password").Text = "softap123";
+            // A typed country selects no entry, and none is sent.
+            Field<ComboBox>("combo_country").Text = "XX";
+            Field<ComboBox>("combo_country").SelectedIndex = -1;
+            Click("bt_ap_config", "bt_ap_config_Click");
+            Assert.True(Wait.For(() => sent.Contains("ATE")));
+            Assert.Contains("AT+WFSAP=TalraSoftAP,3,1,softap123,0,\r", sent);
+            await Task.Delay(300);
+
+            var stations = Field<ListBox>("lb_connected_sta");
+            var disconnect = Field<Button>("bt_sta_disconnect");
+            Click("bt_sta_check", "bt_sta_check_Click");
+            Assert.True(Wait.For(() => stations.Items.Count == 2));
+            stations.SelectedIndex = 0;
+            Assert.True(disconnect.Enabled);
+            stations.ClearSelected();
+            Assert.False(disconnect.Enabled);
             await core.FactoryReset();
             core.CloseSerial();
         }
