@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
@@ -28,7 +27,7 @@ namespace TalraVex.Tests
             var panel = new CertificationUserControl();
             panel.setCoreWiFi(core);
             T Field<T>(string name) => Panel.Field<T>(panel, name);
-            void Click(string button, string handler) => typeof(CertificationUserControl).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { Field<Button>(button), EventArgs.Empty });
+            void Click(string button, string handler) => Panel.Click(panel, handler, Field<Button>(button));
             var list = Field<ComboBox>("combo_wifi_list");
             var connect = Field<Button>("bt_wifi_connect");
             Field<RadioButton>("rb_net_mode").Checked = true;
@@ -57,7 +56,7 @@ namespace TalraVex.Tests
             panel.setCoreWiFi(core);
             core.Rf_mode = RF_MODE.CERTIFICATION_MODE;
             var select = Panel.Field<Button>(panel, "bt_mode_select");
-            void Select() => typeof(CertificationUserControl).GetMethod("bt_mode_select_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { select, EventArgs.Empty });
+            void Select() => Panel.Click(panel, "bt_mode_select_Click", select);
             bool TestGroups() => Panel.Field<GroupBox>(panel, "gb_tx_setting").Enabled && Panel.Field<GroupBox>(panel, "gb_rx_setting").Enabled;
             Panel.Field<RadioButton>(panel, "rb_test_mode").Checked = true;
             Select();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -87,7 +86,7 @@ namespace TalraVex.Tests
                 Field<TextBox>("tb_data").Text = "ping";
                 Field<CheckBox>("cb_recursive").Checked = true;
                 var send = Field<Button>("bt_dest_send");
-                typeof(DataTransferUserControl).GetMethod("bt_dest_send_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { send, EventArgs.Empty });
+                Panel.Click(panel, "bt_dest_send_Click", send);
                 Assert.Equal("Stop", send.Text);
                 Assert.StartsWith("pingping", Receive(peer.Client) + Receive(peer.Client));
                 Assert.True(await socket.Close(DataSocketType.TCP_SERVER));

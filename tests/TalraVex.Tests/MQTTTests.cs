@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -127,7 +126,7 @@ namespace TalraVex.Tests
             var dpm = Panel.Field<Button>(panel, "bt_dpm");
             // The panel lists no subscribe topic.
             var box = Dialog.Next();
-            typeof(MQTTUserControl).GetMethod("bt_dpm_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { dpm, EventArgs.Empty });
+            Panel.Click(panel, "bt_dpm_Click", dpm);
             Assert.Equal("Error", await box);
             Assert.True(dpm.Enabled);
             // The client was not reset.

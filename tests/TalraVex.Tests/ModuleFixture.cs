@@ -110,6 +110,12 @@ namespace TalraVex.Tests
         {
             return (T)panel.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
         }
+
+        /// <summary>Runs a panel's click handler as a click on sender would.</summary>
+        public static void Click(object panel, string handler, object sender)
+        {
+            panel.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { sender, EventArgs.Empty });
+        }
     }
 
     /// <summary>Presses OK on the next message box the program shows.</summary>

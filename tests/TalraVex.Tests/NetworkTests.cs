@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
@@ -130,7 +129,7 @@ namespace TalraVex.Tests
             panel.setCoreWiFi(core);
             Assert.True(await core.SetNetworkMode(NETWORK_MODE.AP_MODE));
             T Field<T>(string name) => Panel.Field<T>(panel, name);
-            void Click(string button, string handler) => typeof(NetworkUserControl).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { Field<Button>(button), EventArgs.Empty });
+            void Click(string button, string handler) => Panel.Click(panel, handler, Field<Button>(button));
             string sent = "";
             core.DataSentEventHandler += data => { lock (this) sent += data; };
             Field<TextBox>("tb_ap_ssid").Text = "TalraSoftAP";

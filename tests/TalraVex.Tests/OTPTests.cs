@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -60,7 +59,7 @@ namespace TalraVex.Tests
 
         private static void Click(object o, string handler)
         {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+            Panel.Click(o, handler, null);
             Thread.Sleep(200);
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
@@ -34,7 +33,7 @@ namespace TalraVex.Tests
             var ports = Panel.Field<ComboBox>(form, "combo_comport");
             ports.SelectedIndex = ports.Items.Add(module.Link);
             var open = Panel.Field<Button>(form, "bt_connect");
-            typeof(TalraVex_Form).GetMethod("bt_connect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { open, EventArgs.Empty });
+            Panel.Click(form, "bt_connect_Click", open);
             Assert.True(core.IsOpen);
             Assert.False(open.Enabled);
             // The console window takes the handshake's lines on this thread.
