@@ -41,9 +41,9 @@ namespace TalraVex
         {
             InitializeComponent();
 
-            mtb_tcps_ip.Text = CalriLia.FormatIPAddress(IPAddress.Any.ToString());
-            mtb_tcpc_ip.Text = CalriLia.FormatIPAddress(IPAddress.Any.ToString());
-            mtb_udp_ip.Text = CalriLia.FormatIPAddress(IPAddress.Any.ToString());
+            mtb_tcps_ip.Text = MaskedIPAddress.FormatIPAddress(IPAddress.Any.ToString());
+            mtb_tcpc_ip.Text = MaskedIPAddress.FormatIPAddress(IPAddress.Any.ToString());
+            mtb_udp_ip.Text = MaskedIPAddress.FormatIPAddress(IPAddress.Any.ToString());
 
             cb_recursive.Checked = false;
 
@@ -182,8 +182,8 @@ namespace TalraVex
         /// </summary>
         private void IPConfigUpdatedEventHandler()
         {
-            mtb_tcps_ip.Text = CalriLia.FormatIPAddress(_coreWiFi.IPConfig.ip_address);
-            mtb_udp_ip.Text = CalriLia.FormatIPAddress(_coreWiFi.IPConfig.ip_address);
+            mtb_tcps_ip.Text = MaskedIPAddress.FormatIPAddress(_coreWiFi.IPConfig.ip_address);
+            mtb_udp_ip.Text = MaskedIPAddress.FormatIPAddress(_coreWiFi.IPConfig.ip_address);
         }
 
         /// <summary>
@@ -258,13 +258,13 @@ namespace TalraVex
                 
                 tb_data.Enabled = true;
                 
-                IPAddress ip = CalriLia.MakeIPAddress(mtb_tcpc_ip.Text);
+                IPAddress ip = MaskedIPAddress.MakeIPAddress(mtb_tcpc_ip.Text);
                 bt_tcpc_connect.Enabled = ( ip != null ) && mtb_tcpc_port.Text != "" && !_socket.EnabledDPM;
 
-                ip = CalriLia.MakeIPAddress(mtb_tcps_ip.Text);
+                ip = MaskedIPAddress.MakeIPAddress(mtb_tcps_ip.Text);
                 bt_tcps_open.Enabled = ( ip != null ) && mtb_tcps_port.Text != "" && !_socket.EnabledDPM;
 
-                ip = CalriLia.MakeIPAddress(mtb_udp_ip.Text);
+                ip = MaskedIPAddress.MakeIPAddress(mtb_udp_ip.Text);
                 bt_udp_start.Enabled = ( ip != null ) && mtb_udp_port.Text != "" && !_socket.EnabledDPM;
             }
         }
@@ -429,8 +429,8 @@ namespace TalraVex
             {
                 // The port mask admits only digits. An empty port would make int.Parse throw.
                 int port = int.Parse(mtb_tcpc_port.Text);
-                IPAddress ip = CalriLia.MakeIPAddress(mtb_tcpc_ip.Text);
-                mtb_tcpc_ip.Text = CalriLia.FormatIPAddress(ip.ToString());
+                IPAddress ip = MaskedIPAddress.MakeIPAddress(mtb_tcpc_ip.Text);
+                mtb_tcpc_ip.Text = MaskedIPAddress.FormatIPAddress(ip.ToString());
 
                 string result = await _coreWiFi.ExecuteCommandAsync(ATCMD.TRTC(ip.ToString(), port), 5000);
                 // The retry counts as successful only if the reply contains a line starting with
@@ -651,7 +651,7 @@ namespace TalraVex
                         // bt_dpm_Click.
                         if (combo_dest.Items.Count > 0)
                         {
-                            IPAddress dest_ip = CalriLia.MakeIPAddress(mtb_dest_ip.Text);
+                            IPAddress dest_ip = MaskedIPAddress.MakeIPAddress(mtb_dest_ip.Text);
                             // Only the IP is compared. A disconnect from any port of the current
                             // destination IP clears the fields.
                             if (dest_ip != null && ip == dest_ip.ToString())
@@ -868,7 +868,7 @@ namespace TalraVex
         {
             MaskedTextBox mtb = (MaskedTextBox)sender;
 
-            IPAddress ip = CalriLia.MakeIPAddress(mtb.Text);
+            IPAddress ip = MaskedIPAddress.MakeIPAddress(mtb.Text);
 
             bt_tcpc_connect.Enabled = (ip != null) && mtb_tcpc_port.Text != "";
         }
@@ -877,7 +877,7 @@ namespace TalraVex
         {
             MaskedTextBox mtb = (MaskedTextBox)sender;
 
-            IPAddress ip = CalriLia.MakeIPAddress(mtb_tcpc_ip.Text);
+            IPAddress ip = MaskedIPAddress.MakeIPAddress(mtb_tcpc_ip.Text);
 
             bt_tcpc_connect.Enabled = ( ip != null ) && mtb.Text != "";
         }
@@ -910,11 +910,11 @@ namespace TalraVex
             {
                 int port = int.Parse(mtb_tcpc_port.Text);
                 // The Connect button is enabled only when this parses, so ip is non-null here.
-                IPAddress ip = CalriLia.MakeIPAddress(mtb_tcpc_ip.Text);
+                IPAddress ip = MaskedIPAddress.MakeIPAddress(mtb_tcpc_ip.Text);
 
                 // The address is written back in the box's fixed format before it is logged and
                 // sent.
-                mtb_tcpc_ip.Text = CalriLia.FormatIPAddress(ip.ToString());
+                mtb_tcpc_ip.Text = MaskedIPAddress.FormatIPAddress(ip.ToString());
 
                 tb_log.AppendText(string.Format("\r\n*** [TCP Client] Connecting to TCP Server ({0}:{1}) ... ", mtb_tcpc_ip.Text, mtb_tcpc_port.Text));
 
@@ -999,7 +999,7 @@ namespace TalraVex
         private void rb_tcpc_CheckedChanged(object sender, EventArgs e)
         {
             RadioButton rb = (RadioButton)sender;
-            IPAddress ip = CalriLia.MakeIPAddress(mtb_tcpc_ip.Text);
+            IPAddress ip = MaskedIPAddress.MakeIPAddress(mtb_tcpc_ip.Text);
 
             mtb_tcpc_ip.Enabled = rb.Checked;
             mtb_tcpc_port.Enabled = rb.Checked;
@@ -1052,7 +1052,7 @@ namespace TalraVex
         {
             if (tb_data.TextLength > 0 && mtb_dest_port.Text != string.Empty)
             {
-                IPAddress dest_ip = CalriLia.MakeIPAddress(mtb_dest_ip.Text);
+                IPAddress dest_ip = MaskedIPAddress.MakeIPAddress(mtb_dest_ip.Text);
                 if (dest_ip == null || _socket == null)
                     return;
 
@@ -1135,7 +1135,7 @@ namespace TalraVex
             string[] ip_port = cb.SelectedItem.ToString().Split(':');
 
             if (ip_port.Length > 1) {
-                mtb_dest_ip.Text = CalriLia.FormatIPAddress(ip_port[0]);
+                mtb_dest_ip.Text = MaskedIPAddress.FormatIPAddress(ip_port[0]);
                 mtb_dest_port.Text = ip_port[1];
             }
         }

@@ -408,7 +408,7 @@ namespace TalraVex
 
         private bool validateMQTTConfigs()
         {
-            return CalriLia.MakeIPAddress(mtb_mqtt_ip.Text) != null
+            return MaskedIPAddress.MakeIPAddress(mtb_mqtt_ip.Text) != null
                 && mtb_mqtt_port.Text != string.Empty
                 && lb_sub_topic.Items.Count > 0
                 && tb_pub_topic.TextLength > 0;
@@ -430,7 +430,7 @@ namespace TalraVex
 
             if (!_coreWiFi.EnabledMQTTClient)
             {
-                IPAddress ip = CalriLia.MakeIPAddress(mtb_mqtt_ip.Text);
+                IPAddress ip = MaskedIPAddress.MakeIPAddress(mtb_mqtt_ip.Text);
                 string port = mtb_mqtt_port.Text;
 
                 if (ip != null && port != string.Empty)
@@ -603,7 +603,7 @@ namespace TalraVex
             // configuration.
             if (await _coreWiFi.MQTTResetClient())
             {
-                IPAddress ip = CalriLia.MakeIPAddress(mtb_mqtt_ip.Text);
+                IPAddress ip = MaskedIPAddress.MakeIPAddress(mtb_mqtt_ip.Text);
 
                 if (ip != null)
                 {

@@ -30,12 +30,12 @@ namespace TalraVex
 
             // The count is right-aligned to five characters to fit the "00000" mask.
             mtb_count.Text = string.Format("{0,5}", 4);
-            mtb_dest_ip.Text = CalriLia.FormatIPAddress("172.6.0.1");
+            mtb_dest_ip.Text = MaskedIPAddress.FormatIPAddress("172.6.0.1");
 
-            mtb_ap_ip_address.Text = CalriLia.FormatIPAddress("10.0.0.1");
-            mtb_ap_netmask.Text = CalriLia.FormatIPAddress("255.255.255.0");
-            mtb_dhcp_start_ip.Text = CalriLia.FormatIPAddress("10.0.0.2");
-            mtb_dhcp_end_ip.Text = CalriLia.FormatIPAddress("10.0.0.11");
+            mtb_ap_ip_address.Text = MaskedIPAddress.FormatIPAddress("10.0.0.1");
+            mtb_ap_netmask.Text = MaskedIPAddress.FormatIPAddress("255.255.255.0");
+            mtb_dhcp_start_ip.Text = MaskedIPAddress.FormatIPAddress("10.0.0.2");
+            mtb_dhcp_end_ip.Text = MaskedIPAddress.FormatIPAddress("10.0.0.11");
 
             combo_country.SelectedIndex = 2;
             combo_channel.SelectedIndex = 0;
@@ -263,15 +263,15 @@ namespace TalraVex
         {
             if (await _coreWiFi.GetIPAddress())
             {
-                mtb_address.Text = CalriLia.FormatIPAddress(_coreWiFi.IPConfig.ip_address);
-                mtb_netmask.Text = CalriLia.FormatIPAddress(_coreWiFi.IPConfig.netmask);
-                mtb_gateway.Text = CalriLia.FormatIPAddress(_coreWiFi.IPConfig.gateway);
+                mtb_address.Text = MaskedIPAddress.FormatIPAddress(_coreWiFi.IPConfig.ip_address);
+                mtb_netmask.Text = MaskedIPAddress.FormatIPAddress(_coreWiFi.IPConfig.netmask);
+                mtb_gateway.Text = MaskedIPAddress.FormatIPAddress(_coreWiFi.IPConfig.gateway);
             }
             if(await _coreWiFi.GetDNS())
-                mtb_dns1.Text = CalriLia.FormatIPAddress(_coreWiFi.IPConfig.dns1);
+                mtb_dns1.Text = MaskedIPAddress.FormatIPAddress(_coreWiFi.IPConfig.dns1);
 
             if(await _coreWiFi.GetDNS2())
-                mtb_dns2.Text = CalriLia.FormatIPAddress(_coreWiFi.IPConfig.dns2);
+                mtb_dns2.Text = MaskedIPAddress.FormatIPAddress(_coreWiFi.IPConfig.dns2);
 
             if (await _coreWiFi.GetDHCP())
                 rb_dhcp_enable.Checked = _coreWiFi.IPConfig.IsDHCP;
@@ -362,8 +362,8 @@ namespace TalraVex
         {
             if (rb_dhcp_server_enable.Checked)
             {
-                IPAddress dhcpStartIP = CalriLia.MakeIPAddress(mtb_dhcp_start_ip.Text);
-                IPAddress dhcpEndIP = CalriLia.MakeIPAddress(mtb_dhcp_end_ip.Text);
+                IPAddress dhcpStartIP = MaskedIPAddress.MakeIPAddress(mtb_dhcp_start_ip.Text);
+                IPAddress dhcpEndIP = MaskedIPAddress.MakeIPAddress(mtb_dhcp_end_ip.Text);
                 if (dhcpStartIP == null || dhcpEndIP == null)
                 {
                     MessageBox.Show("Invalid IP Address!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -388,8 +388,8 @@ namespace TalraVex
 
         private async void bt_ip_config_Click(object sender, EventArgs e)
         {
-            IPAddress apIP = CalriLia.MakeIPAddress(mtb_ap_ip_address.Text);
-            IPAddress apNM = CalriLia.MakeIPAddress(mtb_ap_netmask.Text);
+            IPAddress apIP = MaskedIPAddress.MakeIPAddress(mtb_ap_ip_address.Text);
+            IPAddress apNM = MaskedIPAddress.MakeIPAddress(mtb_ap_netmask.Text);
             if (apIP != null && apNM != null)
             {
                 // The AP's own address is passed both as its IP and as its gateway.
@@ -676,12 +676,12 @@ namespace TalraVex
 
         private async void bt_ping_Click(object sender, EventArgs e)
         {
-            IPAddress address = CalriLia.MakeIPAddress(mtb_dest_ip.Text);
+            IPAddress address = MaskedIPAddress.MakeIPAddress(mtb_dest_ip.Text);
             if (address != null)
             {
                 Button bt = (Button)sender;
                 bt.Enabled = false;
-                mtb_dest_ip.Text = CalriLia.FormatIPAddress(address.ToString());
+                mtb_dest_ip.Text = MaskedIPAddress.FormatIPAddress(address.ToString());
 
                 // int.Parse relies on the "00000" mask of mtb_count, which keeps the text as
                 // digits only.

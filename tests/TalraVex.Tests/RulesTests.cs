@@ -5,15 +5,15 @@ using Xunit;
 
 namespace TalraVex.Tests
 {
-    public class CalriLiaTests
+    public class MaskedIPAddressTests
     {
         [Fact]
         public void AddressesGoIntoTheMaskedBoxAndBack()
         {
-            Assert.Equal(" 10.  0.  0.  1", CalriLia.FormatIPAddress("10.0.0.1"));
-            Assert.Equal(IPAddress.Parse("10.0.0.1"), CalriLia.MakeIPAddress(" 10.  0.  0.  1"));
+            Assert.Equal(" 10.  0.  0.  1", MaskedIPAddress.FormatIPAddress("10.0.0.1"));
+            Assert.Equal(IPAddress.Parse("10.0.0.1"), MaskedIPAddress.MakeIPAddress(" 10.  0.  0.  1"));
             // A leading zero is decimal, not octal as IPAddress.Parse would read it.
-            Assert.Equal(IPAddress.Parse("192.168.10.8"), CalriLia.MakeIPAddress("192.168.010.008"));
+            Assert.Equal(IPAddress.Parse("192.168.10.8"), MaskedIPAddress.MakeIPAddress("192.168.010.008"));
         }
 
         [Theory]
@@ -22,7 +22,7 @@ namespace TalraVex.Tests
         [InlineData("192.168.  1")]
         public void AnIncompleteOrOutOfRangeBoxIsNoAddress(string text)
         {
-            Assert.Null(CalriLia.MakeIPAddress(text));
+            Assert.Null(MaskedIPAddress.MakeIPAddress(text));
         }
     }
 

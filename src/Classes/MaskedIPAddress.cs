@@ -7,7 +7,7 @@ namespace TalraVex.Classes
     /// <summary>
     /// Moves addresses between their dotted form and the "###.###.###.###" masked boxes.
     /// </summary>
-    static class CalriLia
+    static class MaskedIPAddress
     {
         /// <summary>
         /// Each part is right-aligned in its three places, so "10.0.0.1" gives " 10.  0.  0.  1".
