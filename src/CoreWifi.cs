@@ -383,8 +383,8 @@ namespace TalraVex
 
         /// <summary>
         /// Sends cmd and waits for the response; returns empty if the port is closed or nothing
-        /// complete arrives in time. A timeout raises ATCMDEventHandler with -100, so that handler
-        /// must be assigned before any command runs.
+        /// complete arrives in time. A timeout raises ATCMDEventHandler with
+        /// ATCMD.Error_No_Response, so that handler must be assigned before any command runs.
         /// </summary>
         public String ExecuteCommand(String cmd, int timeOut = 5000, Boolean reset = false, String response =null)
         {
@@ -399,7 +399,7 @@ namespace TalraVex
             data = ReadResponse(timeOut, response);
             if (data == string.Empty)
             {
-                ATCMDEventHandler(-100);
+                ATCMDEventHandler(ATCMD.Error_No_Response);
             }
             else
             {

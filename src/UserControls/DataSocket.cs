@@ -95,7 +95,7 @@ namespace TalraVex.UserControls
                 }
                 return true;
             }
-            string response = await _coreWiFi.ExecuteCommandAsync(ATCMD.TRTRM((int)_type));
+            string response = await _coreWiFi.ExecuteCommandAsync(ATCMD.TRTRM(_type));
             
             // The "\nOK" check needs OK at the start of a line, so an OK elsewhere in the reply
             // does not count.
@@ -130,7 +130,7 @@ namespace TalraVex.UserControls
 
             // Ends any existing socket of this type first. Any non-empty reply lets the open go
             // ahead, including an error.
-            string response = await _coreWiFi.ExecuteCommandAsync(ATCMD.TRTRM((int)_type));
+            string response = await _coreWiFi.ExecuteCommandAsync(ATCMD.TRTRM(_type));
             if (response != string.Empty)
             {
                 bool success = false;
