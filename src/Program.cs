@@ -11,7 +11,7 @@ namespace TalraVex
     static class Program
     {
         /// <summary>
-        /// Point d'entrÃ©e principal de l'application.
+        /// Point d'entrée principal de l'application.
         /// </summary>
         [STAThread]
         static void Main()
