@@ -37,12 +37,12 @@ sealed partial class Module
     string[] profile;
     /// <summary>Counts joins and leaves, so a join still pending after a leave is dropped.</summary>
     int joinGeneration;
-    int dhcpClient = 1;
+    int dhcpClient;
     bool sntp;
     DateTime clockStart = DateTime.UtcNow;
     // soft-AP
     string[] softAp;
-    string apIp = "10.0.0.1", apNetmask = "255.255.255.0", dhcpStart = "10.0.0.2", dhcpEnd = "10.0.0.11", dhcpDns;
+    string apIp, apNetmask, dhcpStart, dhcpEnd, dhcpDns;
     bool dhcpServer;
     readonly List<string> attached = new List<string>();
     // RF tests
@@ -55,6 +55,7 @@ sealed partial class Module
     public Module(Line line)
     {
         this.line = line;
+        FactoryReset();
     }
 
     void Reply(string text)
@@ -107,11 +108,7 @@ sealed partial class Module
             case "AT+CHIPNAME": Ok("+CHIPNAME:STANDIN1"); return true;
             case "AT+VER": Ok("+VER:STANDIN-OS-1-0,STANDIN-LIB-1-0"); return true;
             case "ATF":
-                Leave();
-                profile = null; dhcpClient = 1; sntp = false; softAp = null; attached.Clear();
-                apIp = "10.0.0.1"; apNetmask = "255.255.255.0"; dhcpStart = "10.0.0.2"; dhcpEnd = "10.0.0.11"; dhcpDns = null; dhcpServer = false;
-                FactoryResetMqtt();
-                FactoryResetSockets();
+                FactoryReset();
                 Ok();
                 return true;
             case "AT+TMRFNOINIT": bootMode = int.Parse(arg); Ok(); return true;
@@ -123,6 +120,16 @@ sealed partial class Module
             case "AT+WFQAP": Leave(); profile = null; Ok(); return true;
         }
         return false;
+    }
+
+    /// <summary>The settings a new module starts with, and ATF brings back.</summary>
+    void FactoryReset()
+    {
+        Leave();
+        profile = null; dhcpClient = 1; sntp = false; softAp = null; attached.Clear();
+        apIp = "10.0.0.1"; apNetmask = "255.255.255.0"; dhcpStart = "10.0.0.2"; dhcpEnd = "10.0.0.11"; dhcpDns = null; dhcpServer = false;
+        FactoryResetMqtt();
+        FactoryResetSockets();
     }
 
     void Restart()

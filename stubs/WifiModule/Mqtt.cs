@@ -10,7 +10,7 @@ namespace WifiModule;
 sealed partial class Module
 {
     string brokerIp, brokerPort, pubTopic, mqttId, mqttPassword;
-    int keepAlive = 60, qos;
+    int keepAlive, qos;
     bool mqttTls;
     readonly List<string> subTopics = new List<string>();
     IMqttClient mqtt;

@@ -16,7 +16,7 @@ sealed partial class Module
     int udpPort;
     List<string> savedSessions = new List<string>();
     // DPM: awake means the host has cleared sleep (AT+CLRDPMSLPEXT) since the module last slept.
-    bool dpm, awake = true, restorePending, waking;
+    bool dpm, awake, restorePending, waking;
     readonly List<string> wakeLines = new List<string>();
 
     bool Sockets(string name, string arg, string[] args)
